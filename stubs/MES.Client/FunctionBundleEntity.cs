@@ -1,0 +1,8 @@
+// Stand-in for FunctionBundleEntity of the MES client framework: the function that the shell hands a
+// module in its Tag. The module reads none of its members.
+namespace MES.Modules
+{
+    public class FunctionBundleEntity
+    {
+    }
+}
