@@ -4,14 +4,12 @@
 namespace MES.ClientUtility
 {
     using MES.Core;
-    using System;
     using System.Collections.Generic;
     using System.Configuration;
     using System.Data;
     using System.Data.Common;
     using System.Media;
     using System.Windows;
-    using System.Windows.Threading;
 
     public static class ClientUtilities
     {
@@ -57,23 +55,15 @@ namespace MES.ClientUtility
             }
         }
 
-        public static void ShowMessageWPF(string message, MsgType type, bool wait)
+        public static void ShowMessageWPF(string message, MsgType type, bool showDialog)
         {
-            Action show = () => MessageBox.Show(message, type.ToString(), MessageBoxButton.OK, type == MsgType.Error ? MessageBoxImage.Error : MessageBoxImage.Information);
-            if (wait)
-            {
-                show();
-            }
-            else
-            {
-                Dispatcher.CurrentDispatcher.BeginInvoke(show);
-            }
+            MessageBox.Show(message, type.ToString(), MessageBoxButton.OK, type == MsgType.Error ? MessageBoxImage.Error : MessageBoxImage.Information);
         }
 
-        public static void ShowMessageAndBeepWPF(string message, MsgType type, bool wait)
+        public static void ShowMessageAndBeepWPF(string message, MsgType type, bool showDialog)
         {
             SystemSounds.Beep.Play();
-            ShowMessageWPF(message, type, wait);
+            ShowMessageWPF(message, type, showDialog);
         }
 
         private static DbConnection Open()
