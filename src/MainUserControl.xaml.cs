@@ -9,6 +9,7 @@ namespace ProductWarehouseIOReport
     using System;
     using System.Collections.Generic;
     using System.Data;
+    using System.Globalization;
     using System.IO;
     using System.Reflection;
     using System.Windows;
@@ -42,16 +43,16 @@ namespace ProductWarehouseIOReport
                     string str = EscapeSqlLiteral(selectedItem["WORK_ORDER"].ToString());
                     string str2 = EscapeSqlLiteral(selectedItem["PART_NO"].ToString());
                     string str3 = EscapeSqlLiteral(selectedItem["WAREHOUSE_CODE"].ToString());
-                    string sql = string.Format("select t.serial_number, t.work_order, v.po_no,t.part_no, t.inner_box_no, t.box_no, t.carton_no, t.pallet_no, t.container_no, t.warehouse_code, \r\n                                            decode(t.current_status,'0'，'正常','1','不良','2','退货','3','报废','4','Hold') as current_status , \r\n                                            location_no,decode(t.oqc_status,'0','初始','1','送检','2','检验合格','3','检验不合格') as oqc_status,t.comfire_flag,\r\n                                            t.create_user, t.create_time, in_doc, out_doc, remark,decode( t.upload_erp,'Y','是','否') upload_erp, t.oqc_no,decode(c.serial_number,null,'N','Y') shipping_flag, t.oqc_time, \r\n                                            t.update_user, t.update_time, t.date_code, t.lot_no, t.customer_code,t.OK_QTY from t_ht_wms_product t,t_wms_shipping_content c,v_bd_plan_no v\r\n                                            where t.work_order='{0}'\r\n                                            and t.serial_number=c.serial_number(+) and t.work_order=v.work_order(+)\r\n                                            and t.part_no ='{1}' \r\n                                            and t.warehouse_code ='{2}'", new object[] { str, str2, str3 });
+                    string sql = string.Format("select t.serial_number, t.work_order, v.po_no,t.part_no, t.inner_box_no, t.box_no, t.carton_no, t.pallet_no, t.container_no, t.warehouse_code, \r\n                                            decode(t.current_status,'0','正常','1','不良','2','退货','3','报废','4','Hold') as current_status , \r\n                                            location_no,decode(t.oqc_status,'0','初始','1','送检','2','检验合格','3','检验不合格') as oqc_status,t.comfire_flag,\r\n                                            t.create_user, t.create_time, in_doc, out_doc, remark,decode( t.upload_erp,'Y','是','否') upload_erp, t.oqc_no,decode(c.serial_number,null,'N','Y') shipping_flag, t.oqc_time, \r\n                                            t.update_user, t.update_time, t.date_code, t.lot_no, t.customer_code,t.OK_QTY from t_ht_wms_product t,t_wms_shipping_content c,v_bd_plan_no v\r\n                                            where t.work_order='{0}'\r\n                                            and t.serial_number=c.serial_number(+) and t.work_order=v.work_order(+)\r\n                                            and t.part_no ='{1}' \r\n                                            and t.warehouse_code ='{2}'", new object[] { str, str2, str3 });
                     if (!string.IsNullOrEmpty(this.dpk_StartTime.Text))
                     {
                         object obj2 = sql;
-                        sql = string.Concat(new object[] { obj2, " and (to_char( t.create_time,'yyyy/MM/dd HH24:MI')>=TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_StartTime.Text), "','yyyy/MM/dd HH24:MI:SS') ,'yyyy/MM/dd HH24:MI'))" });
+                        sql = string.Concat(new object[] { obj2, " and (to_char( t.create_time,'yyyy/MM/dd HH24:MI')>=TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_StartTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS') ,'yyyy/MM/dd HH24:MI'))" });
                     }
                     if (!string.IsNullOrEmpty(this.dpk_EndTime.Text))
                     {
                         object obj3 = sql;
-                        sql = string.Concat(new object[] { obj3, " AND (to_char(t.create_time,'yyyy/MM/dd HH24:MI') <= TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_EndTime.Text), "','yyyy/MM/dd HH24:MI:SS'),'yyyy/MM/dd HH24:MI'))" });
+                        sql = string.Concat(new object[] { obj3, " AND (to_char(t.create_time,'yyyy/MM/dd HH24:MI') <= TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_EndTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS'),'yyyy/MM/dd HH24:MI'))" });
                     }
                     sql = sql + " order by t.serial_number,t.current_status";
                     DataTable mydatatable = ClientUtilities.ExeSql(sql);
@@ -87,80 +88,87 @@ namespace ProductWarehouseIOReport
         private void MenuItemPrint_Click(object sender, RoutedEventArgs e)
         {
             ProductInEntity entity;
-            if ((this.ndgIOInfo.DataGrid.Items.Count != 0) && (this.ndgIOInfo.DataGrid.SelectedItem != null))
+            try
             {
-                DataRowView selectedItem = (DataRowView) this.ndgIOInfo.DataGrid.SelectedItem;
-                string str = EscapeSqlLiteral(selectedItem["WORK_ORDER"].ToString());
-                string str2 = EscapeSqlLiteral(selectedItem["PART_NO"].ToString());
-                string str3 = EscapeSqlLiteral(selectedItem["WAREHOUSE_CODE"].ToString());
-                string sql = string.Format("select  t.serial_number,sp.plan_id,p.part_id,w.warehouse_id,s.current_qty, t.work_order, t.part_no, t.inner_box_no, t.box_no, t.carton_no, t.pallet_no, t.container_no, t.warehouse_code, \r\n                                            decode(t.current_status,'0'，'正常','1','不良','2','退货','3','报废','4','Hold') as current_status , \r\n                                            t.location_no,decode(t.oqc_status,'0','初始','1','送检','2','检验合格','3','检验不合格') as oqc_status,\r\n                                            t.create_user, t.create_time, t.out_doc, t.remark,decode( t.upload_erp,'Y','是','否') upload_erp, t.oqc_no, t.oqc_time, \r\n                                            t.update_user, t.update_time, t.date_code, t.lot_no, t.customer_code from t_wms_product t\r\n                                            left join t_pd_sn_status s on t. serial_number=s.serial_number  \r\n                                            left join t_wms_warehouse w on t.warehouse_code=w.warehouse_code    \r\n                                            left join t_bd_part p on t.part_no=p.part_no  \r\n                                            left join t_pd_wo wo on wo.work_order=t.work_order\r\n                                            left join t_pd_stage_plan sp on sp.stage_plan_no=wo.stage_plan_no     \r\n                                            where nvl(t.work_order,' ') like nvl('%{0}%',' ')\r\n                                            and t.part_no ='{1}'  and t.upload_erp='N' and t.remark='成品入库' \r\n                                            and t.warehouse_code ='{2}'", new object[] { str, str2, str3 });
-                DataTable table = ClientUtilities.ExeSql(sql);
-                if (table.Rows.Count == 0)
+                if ((this.ndgIOInfo.DataGrid.Items.Count != 0) && (this.ndgIOInfo.DataGrid.SelectedItem != null))
                 {
-                    ClientUtilities.ShowMessageWPF("无待上传数据!", MsgType.Error, true);
-                }
-                else
-                {
-                    string item = "";
-                    int index = 0;
-                    List<string> sqls = new List<string>();
-                    List<ProductInEntity> list2 = new List<ProductInEntity>();
-                    foreach (DataRow row in table.Rows)
-                    {
-                        item = "update t_wms_product set upload_erp='Y' WHERE serial_number='" + EscapeSqlLiteral(row["serial_number"].ToString()) + "' ";
-                        sqls.Add(item);
-                        bool flag = false;
-                        foreach (ProductInEntity entity2 in list2)
-                        {
-                            if (entity2.part_no.Equals(row["part_no"].ToString()))
-                            {
-                                flag = true;
-                                entity2.qty += int.Parse(row["current_qty"].ToString());
-                                break;
-                            }
-                        }
-                        if (!flag)
-                        {
-                            entity = new ProductInEntity {
-                                createUser = ClientUtilities.EmployeeNo,
-                                part_no = row["part_no"].ToString(),
-                                part_id = row["part_id"].ToString(),
-                                qty = int.Parse(row["current_qty"].ToString()),
-                                warehouse_id = int.Parse(row["warehouse_id"].ToString()),
-                                wo = row["work_order"].ToString(),
-                                wo_id = int.Parse(row["plan_id"].ToString())
-                            };
-                            list2.Add(entity);
-                        }
-                    }
-                    if (list2.Count == 0)
+                    DataRowView selectedItem = (DataRowView) this.ndgIOInfo.DataGrid.SelectedItem;
+                    string str = EscapeSqlLiteral(selectedItem["WORK_ORDER"].ToString());
+                    string str2 = EscapeSqlLiteral(selectedItem["PART_NO"].ToString());
+                    string str3 = EscapeSqlLiteral(selectedItem["WAREHOUSE_CODE"].ToString());
+                    string sql = string.Format("select  t.serial_number,sp.plan_id,p.part_id,w.warehouse_id,s.current_qty, t.work_order, t.part_no, t.inner_box_no, t.box_no, t.carton_no, t.pallet_no, t.container_no, t.warehouse_code, \r\n                                            decode(t.current_status,'0','正常','1','不良','2','退货','3','报废','4','Hold') as current_status , \r\n                                            t.location_no,decode(t.oqc_status,'0','初始','1','送检','2','检验合格','3','检验不合格') as oqc_status,\r\n                                            t.create_user, t.create_time, t.out_doc, t.remark,decode( t.upload_erp,'Y','是','否') upload_erp, t.oqc_no, t.oqc_time, \r\n                                            t.update_user, t.update_time, t.date_code, t.lot_no, t.customer_code from t_wms_product t\r\n                                            left join t_pd_sn_status s on t. serial_number=s.serial_number  \r\n                                            left join t_wms_warehouse w on t.warehouse_code=w.warehouse_code    \r\n                                            left join t_bd_part p on t.part_no=p.part_no  \r\n                                            left join t_pd_wo wo on wo.work_order=t.work_order\r\n                                            left join t_pd_stage_plan sp on sp.stage_plan_no=wo.stage_plan_no     \r\n                                            where nvl(t.work_order,' ') = nvl('{0}',' ')\r\n                                            and t.part_no ='{1}'  and t.upload_erp='N' and t.remark='成品入库' \r\n                                            and t.warehouse_code ='{2}'", new object[] { str, str2, str3 });
+                    DataTable table = ClientUtilities.ExeSql(sql);
+                    if (table.Rows.Count == 0)
                     {
                         ClientUtilities.ShowMessageWPF("无待上传数据!", MsgType.Error, true);
                     }
                     else
                     {
-                        OtherLinkClient other = new OtherLinkClient();
-                        string[] erpSqls = new string[list2.Count];
-                        foreach (ProductInEntity entity3 in list2)
+                        string item = "";
+                        int index = 0;
+                        List<string> sqls = new List<string>();
+                        List<ProductInEntity> list2 = new List<ProductInEntity>();
+                        foreach (DataRow row in table.Rows)
                         {
-                            item = string.Concat(new object[] { " INSERT INTO T_MES_WAREHOUSE_IN_WO(WO_ID,WORK_ORDER,PART_NO,TO_WAREHOUSE,TOTLE_QTY,CREATE_USER,CREATE_TIME,CURRENT_STATUS,REMARK,OPERATION_TYPE)\r\nVALUES('", entity3.wo_id, "','", EscapeSqlLiteral(entity3.wo), "','", EscapeSqlLiteral(entity3.part_id), "','", entity3.warehouse_id, "','", entity3.qty, "','", EscapeSqlLiteral(entity3.createUser), "','", EscapeSqlLiteral(entity3.createTime), "','", EscapeSqlLiteral(entity3.currentStatus), "','", EscapeSqlLiteral(entity3.remark), "','", EscapeSqlLiteral(entity3.operationType), "') " });
-                            erpSqls[index] = item;
-                            index++;
-                            Write(item);
+                            item = "update t_wms_product set upload_erp='Y' WHERE serial_number='" + EscapeSqlLiteral(row["serial_number"].ToString()) + "' ";
+                            sqls.Add(item);
+                            bool flag = false;
+                            foreach (ProductInEntity entity2 in list2)
+                            {
+                                if (entity2.part_no.Equals(row["part_no"].ToString()))
+                                {
+                                    flag = true;
+                                    entity2.qty += int.Parse(row["current_qty"].ToString());
+                                    break;
+                                }
+                            }
+                            if (!flag)
+                            {
+                                entity = new ProductInEntity {
+                                    createUser = ClientUtilities.EmployeeNo,
+                                    part_no = row["part_no"].ToString(),
+                                    part_id = row["part_id"].ToString(),
+                                    qty = int.Parse(row["current_qty"].ToString()),
+                                    warehouse_id = int.Parse(row["warehouse_id"].ToString()),
+                                    wo = row["work_order"].ToString(),
+                                    wo_id = int.Parse(row["plan_id"].ToString())
+                                };
+                                list2.Add(entity);
+                            }
                         }
-                        string str6 = other.ExeSqlsERP(erpSqls);
-                        if (str6.Equals("OK"))
+                        if (list2.Count == 0)
                         {
-                            ClientUtilities.ExeSQLs(sqls);
-                            this.ndgIOInfo_SelectionChanged(null, null);
-                            ClientUtilities.ShowMessageWPF("上传成功!", MsgType.OK, true);
+                            ClientUtilities.ShowMessageWPF("无待上传数据!", MsgType.Error, true);
                         }
                         else
                         {
-                            ClientUtilities.ShowMessageWPF(str6, MsgType.Error, true);
+                            OtherLinkClient other = new OtherLinkClient();
+                            string[] erpSqls = new string[list2.Count];
+                            foreach (ProductInEntity entity3 in list2)
+                            {
+                                item = string.Concat(new object[] { " INSERT INTO T_MES_WAREHOUSE_IN_WO(WO_ID,WORK_ORDER,PART_NO,TO_WAREHOUSE,TOTLE_QTY,CREATE_USER,CREATE_TIME,CURRENT_STATUS,REMARK,OPERATION_TYPE)\r\nVALUES('", entity3.wo_id, "','", EscapeSqlLiteral(entity3.wo), "','", EscapeSqlLiteral(entity3.part_id), "','", entity3.warehouse_id, "','", entity3.qty, "','", EscapeSqlLiteral(entity3.createUser), "','", EscapeSqlLiteral(entity3.createTime), "','", EscapeSqlLiteral(entity3.currentStatus), "','", EscapeSqlLiteral(entity3.remark), "','", EscapeSqlLiteral(entity3.operationType), "') " });
+                                erpSqls[index] = item;
+                                index++;
+                                Write(item);
+                            }
+                            string str6 = other.ExeSqlsERP(erpSqls);
+                            if (str6.Equals("OK"))
+                            {
+                                ClientUtilities.ExeSQLs(sqls);
+                                this.ndgIOInfo_SelectionChanged(null, null);
+                                ClientUtilities.ShowMessageWPF("上传成功!", MsgType.OK, true);
+                            }
+                            else
+                            {
+                                ClientUtilities.ShowMessageWPF(str6, MsgType.Error, true);
+                            }
                         }
                     }
                 }
+            }
+            catch (Exception exception)
+            {
+                ClientUtilities.ShowMessageAndBeepWPF(exception.Message, MsgType.Error, true);
             }
         }
 
@@ -172,12 +180,12 @@ namespace ProductWarehouseIOReport
                 if (!string.IsNullOrEmpty(this.dpk_StartTime.Text))
                 {
                     object obj2 = sql;
-                    sql = string.Concat(new object[] { obj2, " and (to_char( t.create_time,'yyyy/MM/dd HH24:MI')>=TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_StartTime.Text), "','yyyy/MM/dd HH24:MI:SS') ,'yyyy/MM/dd HH24:MI'))" });
+                    sql = string.Concat(new object[] { obj2, " and (to_char( t.create_time,'yyyy/MM/dd HH24:MI')>=TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_StartTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS') ,'yyyy/MM/dd HH24:MI'))" });
                 }
                 if (!string.IsNullOrEmpty(this.dpk_EndTime.Text))
                 {
                     object obj3 = sql;
-                    sql = string.Concat(new object[] { obj3, " AND (to_char(t.create_time,'yyyy/MM/dd HH24:MI') <= TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_EndTime.Text), "','yyyy/MM/dd HH24:MI:SS'),'yyyy/MM/dd HH24:MI'))" });
+                    sql = string.Concat(new object[] { obj3, " AND (to_char(t.create_time,'yyyy/MM/dd HH24:MI') <= TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_EndTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS'),'yyyy/MM/dd HH24:MI'))" });
                 }
                 sql = sql + " group by t.work_order,t.warehouse_code,t.part_no,p.part_name,c.customer_type,a.customer_code,c.process_price,c.test_price,c.backwelding_price,c.purchase_price order by t.work_order";
                 DataTable mydatatable = ClientUtilities.ExeSql(sql);
