@@ -40,43 +40,39 @@ namespace ProductWarehouseIOReport
                 if ((this.ndgIOInfo.DataGrid.Items.Count != 0) && (this.ndgIOInfo.DataGrid.SelectedItem != null))
                 {
                     DataRowView selectedItem = (DataRowView) this.ndgIOInfo.DataGrid.SelectedItem;
-                    string str = EscapeSqlLiteral(selectedItem["WORK_ORDER"].ToString());
-                    string str2 = EscapeSqlLiteral(selectedItem["PART_NO"].ToString());
-                    string str3 = EscapeSqlLiteral(selectedItem["WAREHOUSE_CODE"].ToString());
-                    string sql = string.Format("select t.serial_number, t.work_order, v.po_no,t.part_no, t.inner_box_no, t.box_no, t.carton_no, t.pallet_no, t.container_no, t.warehouse_code, \r\n                                            decode(t.current_status,'0','正常','1','不良','2','退货','3','报废','4','Hold') as current_status , \r\n                                            location_no,decode(t.oqc_status,'0','初始','1','送检','2','检验合格','3','检验不合格') as oqc_status,t.comfire_flag,\r\n                                            t.create_user, t.create_time, in_doc, out_doc, remark,decode( t.upload_erp,'Y','是','否') upload_erp, t.oqc_no,decode(c.serial_number,null,'N','Y') shipping_flag, t.oqc_time, \r\n                                            t.update_user, t.update_time, t.date_code, t.lot_no, t.customer_code,t.OK_QTY from t_ht_wms_product t,t_wms_shipping_content c,v_bd_plan_no v\r\n                                            where t.work_order='{0}'\r\n                                            and t.serial_number=c.serial_number(+) and t.work_order=v.work_order(+)\r\n                                            and t.part_no ='{1}' \r\n                                            and t.warehouse_code ='{2}'", new object[] { str, str2, str3 });
+                    string workOrder = EscapeSqlLiteral(selectedItem["WORK_ORDER"].ToString());
+                    string partNo = EscapeSqlLiteral(selectedItem["PART_NO"].ToString());
+                    string warehouseCode = EscapeSqlLiteral(selectedItem["WAREHOUSE_CODE"].ToString());
+                    string sql = string.Format("select t.serial_number, t.work_order, v.po_no,t.part_no, t.inner_box_no, t.box_no, t.carton_no, t.pallet_no, t.container_no, t.warehouse_code, \r\n                                            decode(t.current_status,'0','正常','1','不良','2','退货','3','报废','4','Hold') as current_status , \r\n                                            location_no,decode(t.oqc_status,'0','初始','1','送检','2','检验合格','3','检验不合格') as oqc_status,t.comfire_flag,\r\n                                            t.create_user, t.create_time, in_doc, out_doc, remark,decode( t.upload_erp,'Y','是','否') upload_erp, t.oqc_no,decode(c.serial_number,null,'N','Y') shipping_flag, t.oqc_time, \r\n                                            t.update_user, t.update_time, t.date_code, t.lot_no, t.customer_code,t.OK_QTY from t_ht_wms_product t,t_wms_shipping_content c,v_bd_plan_no v\r\n                                            where t.work_order='{0}'\r\n                                            and t.serial_number=c.serial_number(+) and t.work_order=v.work_order(+)\r\n                                            and t.part_no ='{1}' \r\n                                            and t.warehouse_code ='{2}'", workOrder, partNo, warehouseCode);
                     if (!string.IsNullOrEmpty(this.dpk_StartTime.Text))
                     {
-                        object obj2 = sql;
-                        sql = string.Concat(new object[] { obj2, " and (to_char( t.create_time,'yyyy/MM/dd HH24:MI')>=TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_StartTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS') ,'yyyy/MM/dd HH24:MI'))" });
+                        sql = string.Concat(sql, " and (to_char( t.create_time,'yyyy/MM/dd HH24:MI')>=TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_StartTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS') ,'yyyy/MM/dd HH24:MI'))");
                     }
                     if (!string.IsNullOrEmpty(this.dpk_EndTime.Text))
                     {
-                        object obj3 = sql;
-                        sql = string.Concat(new object[] { obj3, " AND (to_char(t.create_time,'yyyy/MM/dd HH24:MI') <= TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_EndTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS'),'yyyy/MM/dd HH24:MI'))" });
+                        sql = string.Concat(sql, " AND (to_char(t.create_time,'yyyy/MM/dd HH24:MI') <= TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_EndTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS'),'yyyy/MM/dd HH24:MI'))");
                     }
                     sql = sql + " order by t.serial_number,t.current_status";
-                    DataTable mydatatable = ClientUtilities.ExeSql(sql);
-                    this.ndgIODetailInfo.MyDataTable = mydatatable;
+                    this.ndgIODetailInfo.MyDataTable = ClientUtilities.ExeSql(sql);
                     if (this.ndgIOInfo.DataGrid.SelectedItems.Count > 1)
                     {
-                        int num = 0;
-                        int num2 = 0;
-                        foreach (DataRowView sv2 in this.ndgIOInfo.DataGrid.SelectedItems)
+                        int inTotal = 0;
+                        int outTotal = 0;
+                        foreach (DataRowView rowView in this.ndgIOInfo.DataGrid.SelectedItems)
                         {
-                            num += int.Parse(sv2["IN_TOTAL"].ToString());
-                            num2 += int.Parse(sv2["OUT_TOTAL"].ToString());
+                            inTotal += int.Parse(rowView["IN_TOTAL"].ToString());
+                            outTotal += int.Parse(rowView["OUT_TOTAL"].ToString());
                         }
-                        this.lblSelectedInTotal.Content = num;
-                        this.lblSelectedOutTotal.Content = num2;
+                        this.lblSelectedInTotal.Content = inTotal;
+                        this.lblSelectedOutTotal.Content = outTotal;
                     }
                     else
                     {
                         this.lblSelectedInTotal.Content = selectedItem["IN_TOTAL"].ToString();
                         this.lblSelectedOutTotal.Content = selectedItem["OUT_TOTAL"].ToString();
                     }
-                    string str5 = string.Format("select  t.work_order, t.carton_no,  t.warehouse_code, sum(ok_qty) ok_qty,t.in_doc from t_wms_product t \r\n                                            where t.work_order='{0}'\r\n                                            and t.part_no='{1}'\r\n                                            and t.warehouse_code='{2}'  and t.stock_status = 0 group by t.work_order,t.carton_no,t.warehouse_code,t.in_doc order by t.carton_no", str, str2, str3);
-                    DataTable table2 = ClientUtilities.ExeSql(str5);
-                    this.ndgStockcarton.MyDataTable = table2;
+                    string cartonSql = string.Format("select  t.work_order, t.carton_no,  t.warehouse_code, sum(ok_qty) ok_qty,t.in_doc from t_wms_product t \r\n                                            where t.work_order='{0}'\r\n                                            and t.part_no='{1}'\r\n                                            and t.warehouse_code='{2}'  and t.stock_status = 0 group by t.work_order,t.carton_no,t.warehouse_code,t.in_doc order by t.carton_no", workOrder, partNo, warehouseCode);
+                    this.ndgStockcarton.MyDataTable = ClientUtilities.ExeSql(cartonSql);
                 }
             }
             catch (Exception exception)
