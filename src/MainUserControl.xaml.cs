@@ -81,18 +81,17 @@ namespace ProductWarehouseIOReport
             }
         }
 
-        private void MenuItemPrint_Click(object sender, RoutedEventArgs e)
+        private void MenuItemUploadErp_Click(object sender, RoutedEventArgs e)
         {
-            ProductInEntity entity;
             try
             {
                 if ((this.ndgIOInfo.DataGrid.Items.Count != 0) && (this.ndgIOInfo.DataGrid.SelectedItem != null))
                 {
                     DataRowView selectedItem = (DataRowView) this.ndgIOInfo.DataGrid.SelectedItem;
-                    string str = EscapeSqlLiteral(selectedItem["WORK_ORDER"].ToString());
-                    string str2 = EscapeSqlLiteral(selectedItem["PART_NO"].ToString());
-                    string str3 = EscapeSqlLiteral(selectedItem["WAREHOUSE_CODE"].ToString());
-                    string sql = string.Format("select  t.serial_number,sp.plan_id,p.part_id,w.warehouse_id,s.current_qty, t.work_order, t.part_no, t.inner_box_no, t.box_no, t.carton_no, t.pallet_no, t.container_no, t.warehouse_code, \r\n                                            decode(t.current_status,'0','正常','1','不良','2','退货','3','报废','4','Hold') as current_status , \r\n                                            t.location_no,decode(t.oqc_status,'0','初始','1','送检','2','检验合格','3','检验不合格') as oqc_status,\r\n                                            t.create_user, t.create_time, t.out_doc, t.remark,decode( t.upload_erp,'Y','是','否') upload_erp, t.oqc_no, t.oqc_time, \r\n                                            t.update_user, t.update_time, t.date_code, t.lot_no, t.customer_code from t_wms_product t\r\n                                            left join t_pd_sn_status s on t. serial_number=s.serial_number  \r\n                                            left join t_wms_warehouse w on t.warehouse_code=w.warehouse_code    \r\n                                            left join t_bd_part p on t.part_no=p.part_no  \r\n                                            left join t_pd_wo wo on wo.work_order=t.work_order\r\n                                            left join t_pd_stage_plan sp on sp.stage_plan_no=wo.stage_plan_no     \r\n                                            where nvl(t.work_order,' ') = nvl('{0}',' ')\r\n                                            and t.part_no ='{1}'  and t.upload_erp='N' and t.remark='成品入库' \r\n                                            and t.warehouse_code ='{2}'", new object[] { str, str2, str3 });
+                    string workOrder = EscapeSqlLiteral(selectedItem["WORK_ORDER"].ToString());
+                    string partNo = EscapeSqlLiteral(selectedItem["PART_NO"].ToString());
+                    string warehouseCode = EscapeSqlLiteral(selectedItem["WAREHOUSE_CODE"].ToString());
+                    string sql = string.Format("select  t.serial_number,sp.plan_id,p.part_id,w.warehouse_id,s.current_qty, t.work_order, t.part_no, t.inner_box_no, t.box_no, t.carton_no, t.pallet_no, t.container_no, t.warehouse_code, \r\n                                            decode(t.current_status,'0','正常','1','不良','2','退货','3','报废','4','Hold') as current_status , \r\n                                            t.location_no,decode(t.oqc_status,'0','初始','1','送检','2','检验合格','3','检验不合格') as oqc_status,\r\n                                            t.create_user, t.create_time, t.out_doc, t.remark,decode( t.upload_erp,'Y','是','否') upload_erp, t.oqc_no, t.oqc_time, \r\n                                            t.update_user, t.update_time, t.date_code, t.lot_no, t.customer_code from t_wms_product t\r\n                                            left join t_pd_sn_status s on t. serial_number=s.serial_number  \r\n                                            left join t_wms_warehouse w on t.warehouse_code=w.warehouse_code    \r\n                                            left join t_bd_part p on t.part_no=p.part_no  \r\n                                            left join t_pd_wo wo on wo.work_order=t.work_order\r\n                                            left join t_pd_stage_plan sp on sp.stage_plan_no=wo.stage_plan_no     \r\n                                            where nvl(t.work_order,' ') = nvl('{0}',' ')\r\n                                            and t.part_no ='{1}'  and t.upload_erp='N' and t.remark='成品入库' \r\n                                            and t.warehouse_code ='{2}'", workOrder, partNo, warehouseCode);
                     DataTable table = ClientUtilities.ExeSql(sql);
                     if (table.Rows.Count == 0)
                     {
@@ -100,27 +99,27 @@ namespace ProductWarehouseIOReport
                     }
                     else
                     {
-                        string item = "";
+                        string statement = "";
                         int index = 0;
                         List<string> sqls = new List<string>();
-                        List<ProductInEntity> list2 = new List<ProductInEntity>();
+                        List<ProductInEntity> entities = new List<ProductInEntity>();
                         foreach (DataRow row in table.Rows)
                         {
-                            item = "update t_wms_product set upload_erp='Y' WHERE serial_number='" + EscapeSqlLiteral(row["serial_number"].ToString()) + "' ";
-                            sqls.Add(item);
-                            bool flag = false;
-                            foreach (ProductInEntity entity2 in list2)
+                            statement = "update t_wms_product set upload_erp='Y' WHERE serial_number='" + EscapeSqlLiteral(row["serial_number"].ToString()) + "' ";
+                            sqls.Add(statement);
+                            bool found = false;
+                            foreach (ProductInEntity existing in entities)
                             {
-                                if (entity2.part_no.Equals(row["part_no"].ToString()))
+                                if (existing.part_no.Equals(row["part_no"].ToString()))
                                 {
-                                    flag = true;
-                                    entity2.qty += int.Parse(row["current_qty"].ToString());
+                                    found = true;
+                                    existing.qty += int.Parse(row["current_qty"].ToString());
                                     break;
                                 }
                             }
-                            if (!flag)
+                            if (!found)
                             {
-                                entity = new ProductInEntity {
+                                ProductInEntity entity = new ProductInEntity {
                                     createUser = ClientUtilities.EmployeeNo,
                                     part_no = row["part_no"].ToString(),
                                     part_id = row["part_id"].ToString(),
@@ -129,26 +128,26 @@ namespace ProductWarehouseIOReport
                                     wo = row["work_order"].ToString(),
                                     wo_id = int.Parse(row["plan_id"].ToString())
                                 };
-                                list2.Add(entity);
+                                entities.Add(entity);
                             }
                         }
-                        if (list2.Count == 0)
+                        if (entities.Count == 0)
                         {
                             ClientUtilities.ShowMessageWPF("无待上传数据!", MsgType.Error, true);
                         }
                         else
                         {
-                            OtherLinkClient other = new OtherLinkClient();
-                            string[] erpSqls = new string[list2.Count];
-                            foreach (ProductInEntity entity3 in list2)
+                            OtherLinkClient client = new OtherLinkClient();
+                            string[] erpSqls = new string[entities.Count];
+                            foreach (ProductInEntity entity in entities)
                             {
-                                item = string.Concat(new object[] { " INSERT INTO T_MES_WAREHOUSE_IN_WO(WO_ID,WORK_ORDER,PART_NO,TO_WAREHOUSE,TOTLE_QTY,CREATE_USER,CREATE_TIME,CURRENT_STATUS,REMARK,OPERATION_TYPE)\r\nVALUES('", entity3.wo_id, "','", EscapeSqlLiteral(entity3.wo), "','", EscapeSqlLiteral(entity3.part_id), "','", entity3.warehouse_id, "','", entity3.qty, "','", EscapeSqlLiteral(entity3.createUser), "','", EscapeSqlLiteral(entity3.createTime), "','", EscapeSqlLiteral(entity3.currentStatus), "','", EscapeSqlLiteral(entity3.remark), "','", EscapeSqlLiteral(entity3.operationType), "') " });
-                                erpSqls[index] = item;
+                                statement = string.Concat(" INSERT INTO T_MES_WAREHOUSE_IN_WO(WO_ID,WORK_ORDER,PART_NO,TO_WAREHOUSE,TOTLE_QTY,CREATE_USER,CREATE_TIME,CURRENT_STATUS,REMARK,OPERATION_TYPE)\r\nVALUES('", entity.wo_id, "','", EscapeSqlLiteral(entity.wo), "','", EscapeSqlLiteral(entity.part_id), "','", entity.warehouse_id, "','", entity.qty, "','", EscapeSqlLiteral(entity.createUser), "','", EscapeSqlLiteral(entity.createTime), "','", EscapeSqlLiteral(entity.currentStatus), "','", EscapeSqlLiteral(entity.remark), "','", EscapeSqlLiteral(entity.operationType), "') ");
+                                erpSqls[index] = statement;
                                 index++;
-                                Write(item);
+                                Write(statement);
                             }
-                            string str6 = other.ExeSqlsERP(erpSqls);
-                            if (str6.Equals("OK"))
+                            string result = client.ExeSqlsERP(erpSqls);
+                            if (result.Equals("OK"))
                             {
                                 ClientUtilities.ExeSQLs(sqls);
                                 this.ndgIOInfo_SelectionChanged(null, null);
@@ -156,7 +155,7 @@ namespace ProductWarehouseIOReport
                             }
                             else
                             {
-                                ClientUtilities.ShowMessageWPF(str6, MsgType.Error, true);
+                                ClientUtilities.ShowMessageWPF(result, MsgType.Error, true);
                             }
                         }
                     }
@@ -255,7 +254,7 @@ namespace ProductWarehouseIOReport
                 };
                 menu.Items.Add(item);
                 this.ndgIOInfo.MyContextMenu = menu;
-                item.Click += new RoutedEventHandler(this.MenuItemPrint_Click);
+                item.Click += new RoutedEventHandler(this.MenuItemUploadErp_Click);
                 sql = "select b.* from t_sys_emp_role a,t_sys_role_fun_permission b,\r\n                        t_sys_function c\r\n                        where a.role_id = b.role_id\r\n                        and b.function_id = c.function_id\r\n                        and b.permission_id = '14'\r\n                        and c.function_name = 'Product Warehouse IO Report'\r\n                        and a.emp_id = '" + ClientUtilities.EmployeeID + "'";
                 table = ClientUtilities.ExeSql(sql);
                 if (table.Rows.Count > 0)

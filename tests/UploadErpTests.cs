@@ -30,8 +30,8 @@ namespace ProductWarehouseIOReport.Tests
 
         private static string Insert(string partId, int qty)
         {
-            ProductInEntity entity3 = new ProductInEntity { createUser = "E001", part_no = "P" + partId, part_id = partId, qty = qty, warehouse_id = 2, wo = "WO-1", wo_id = 7 };
-            return string.Concat(new object[] { " INSERT INTO T_MES_WAREHOUSE_IN_WO(WO_ID,WORK_ORDER,PART_NO,TO_WAREHOUSE,TOTLE_QTY,CREATE_USER,CREATE_TIME,CURRENT_STATUS,REMARK,OPERATION_TYPE)\r\nVALUES('", entity3.wo_id, "','", entity3.wo, "','", entity3.part_id, "','", entity3.warehouse_id, "','", entity3.qty, "','", entity3.createUser, "','", entity3.createTime, "','", entity3.currentStatus, "','", entity3.remark, "','", entity3.operationType, "') " });
+            ProductInEntity entity = new ProductInEntity { createUser = "E001", part_no = "P" + partId, part_id = partId, qty = qty, warehouse_id = 2, wo = "WO-1", wo_id = 7 };
+            return string.Concat(" INSERT INTO T_MES_WAREHOUSE_IN_WO(WO_ID,WORK_ORDER,PART_NO,TO_WAREHOUSE,TOTLE_QTY,CREATE_USER,CREATE_TIME,CURRENT_STATUS,REMARK,OPERATION_TYPE)\r\nVALUES('", entity.wo_id, "','", entity.wo, "','", entity.part_id, "','", entity.warehouse_id, "','", entity.qty, "','", entity.createUser, "','", entity.createTime, "','", entity.currentStatus, "','", entity.remark, "','", entity.operationType, "') ");
         }
     }
 }
