@@ -18,7 +18,7 @@ namespace ProductWarehouseIOReport
 
     public partial class MainUserControl : UserControl
     {
-        private bool isFirstLoad = false;
+        private bool isLoaded = false;
         private LanguageHelper _languageHelper;
         private FunctionBundleEntity _Function;
         public bool PFlag;
@@ -174,17 +174,14 @@ namespace ProductWarehouseIOReport
                 string sql = string.Format("select t.work_order,c.customer_type,a.customer_code,t.warehouse_code,\r\n                                                t.part_no,p.part_name,\r\n                                                sum(t.in_warehouse_qty) as in_total,nvl(c.process_price,0) process_price,nvl(c.test_price,0) test_price,nvl(c.backwelding_price,0) backwelding_price,nvl(c.purchase_price,'0') purchase_price,sum(t.in_warehouse_qty)*nvl(c.process_price,0) in_process_price,\r\n                                                sum(t.in_warehouse_qty)*nvl(c.test_price,0) in_test_price,sum(t.in_warehouse_qty)*nvl(c.backwelding_price,0) in_backwelding_price,sum(t.in_warehouse_qty)*nvl(c.purchase_price,0) in_purchase_price,\r\n                                                sum(t.out_warehouse_qty) as out_total,sum(t.out_warehouse_qty)*nvl(c.process_price,0) out_process_price,sum(t.out_warehouse_qty)*nvl(c.test_price,0) out_test_price,sum(t.out_warehouse_qty)*nvl(c.backwelding_price,0) out_backwelding_price,sum(t.out_warehouse_qty)*nvl(c.purchase_price,0) out_purchase_price\r\n                                                from t_wms_product_count t,t_bd_part p,t_pd_wo a,t_pd_stage_plan b,t_pd_production_plan c\r\n                                                where t.part_no = p.part_no \r\n                                                and t.work_order =a.work_order \r\n                                                and a.stage_plan_no=b.stage_plan_no\r\n                                                and b.plan_id=c.plan_id\r\n                                                and nvl(t.work_order,' ') like nvl('{0}%',' ')\r\n                                                and t.warehouse_code like'%{1}%'\r\n                                                and t.part_no like'%{2}%'\r\n                                                and c.customer_type like '%{3}%'\r\n                                                and a.customer_code like '%{4}%'\r\n                                                ", new object[] { this.txtWorkOrder.Text.Trim().Replace("'", "''"), this.cmbWarehouseCode.Text.Trim().Replace("'", "''"), this.txtPartNo.Text.Trim().Replace("'", "''"), this.txtCustomerType.Text.Trim().Replace("'", "''"), this.txtCustomer.Text.Trim().Replace("'", "''") });
                 if (!string.IsNullOrEmpty(this.dpk_StartTime.Text))
                 {
-                    object obj2 = sql;
-                    sql = string.Concat(new object[] { obj2, " and (to_char( t.create_time,'yyyy/MM/dd HH24:MI')>=TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_StartTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS') ,'yyyy/MM/dd HH24:MI'))" });
+                    sql = string.Concat(sql, " and (to_char( t.create_time,'yyyy/MM/dd HH24:MI')>=TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_StartTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS') ,'yyyy/MM/dd HH24:MI'))");
                 }
                 if (!string.IsNullOrEmpty(this.dpk_EndTime.Text))
                 {
-                    object obj3 = sql;
-                    sql = string.Concat(new object[] { obj3, " AND (to_char(t.create_time,'yyyy/MM/dd HH24:MI') <= TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_EndTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS'),'yyyy/MM/dd HH24:MI'))" });
+                    sql = string.Concat(sql, " AND (to_char(t.create_time,'yyyy/MM/dd HH24:MI') <= TO_CHAR( TO_DATE('", Convert.ToDateTime(this.dpk_EndTime.Text).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "','yyyy/MM/dd HH24:MI:SS'),'yyyy/MM/dd HH24:MI'))");
                 }
                 sql = sql + " group by t.work_order,t.warehouse_code,t.part_no,p.part_name,c.customer_type,a.customer_code,c.process_price,c.test_price,c.backwelding_price,c.purchase_price order by t.work_order";
-                DataTable mydatatable = ClientUtilities.ExeSql(sql);
-                this.ndgIOInfo.MyDataTable = mydatatable;
+                this.ndgIOInfo.MyDataTable = ClientUtilities.ExeSql(sql);
                 this.ndgIODetailInfo.MyDataTable = new DataTable();
                 if (!this.PFlag)
                 {
@@ -196,10 +193,10 @@ namespace ProductWarehouseIOReport
                     this.ndgIOInfo.DataGrid.Columns[12].Visibility = Visibility.Collapsed;
                     this.ndgIOInfo.DataGrid.Columns[13].Visibility = Visibility.Collapsed;
                     this.ndgIOInfo.DataGrid.Columns[14].Visibility = Visibility.Collapsed;
-                    this.ndgIOInfo.DataGrid.Columns[0x10].Visibility = Visibility.Collapsed;
-                    this.ndgIOInfo.DataGrid.Columns[0x11].Visibility = Visibility.Collapsed;
-                    this.ndgIOInfo.DataGrid.Columns[0x12].Visibility = Visibility.Collapsed;
-                    this.ndgIOInfo.DataGrid.Columns[0x13].Visibility = Visibility.Collapsed;
+                    this.ndgIOInfo.DataGrid.Columns[16].Visibility = Visibility.Collapsed;
+                    this.ndgIOInfo.DataGrid.Columns[17].Visibility = Visibility.Collapsed;
+                    this.ndgIOInfo.DataGrid.Columns[18].Visibility = Visibility.Collapsed;
+                    this.ndgIOInfo.DataGrid.Columns[19].Visibility = Visibility.Collapsed;
                 }
             }
             catch (Exception exception)
@@ -228,15 +225,15 @@ namespace ProductWarehouseIOReport
         {
             try
             {
-                if (!this.isFirstLoad)
+                if (!this.isLoaded)
                 {
-                    this.isFirstLoad = true;
+                    this.isLoaded = true;
                 }
                 else
                 {
                     return;
                 }
-                this._languageHelper = new XMLLanguageHelper(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + System.IO.Path.DirectorySeparatorChar + System.IO.Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location) + ".xml", ClientUtilities.LanguageType);
+                this._languageHelper = new XMLLanguageHelper(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(Assembly.GetExecutingAssembly().Location) + ".xml", ClientUtilities.LanguageType);
                 this._languageHelper.SetLanguageControlWPF(this);
                 this._Function = this.Tag as FunctionBundleEntity;
                 string sql = "select t.warehouse_code,t.warehouse_name,t.* from t_wms_warehouse t where t.enabled ='Y' and t.process_level<>0";
@@ -245,16 +242,16 @@ namespace ProductWarehouseIOReport
                 this.cmbWarehouseCode.DisplayMemberPath = "WAREHOUSE_CODE";
                 this.cmbWarehouseCode.SelectedValuePath = "WAREHOUSE_CODE";
                 this.cmbWarehouseCode.ItemsSource = table.DefaultView;
-                this.ndgIOInfo.DataGrid.SelectionChanged += new SelectionChangedEventHandler(this.ndgIOInfo_SelectionChanged);
-                this.dpk_StartTime.Value = new DateTime?(DateTime.Now.AddDays(-7.0));
-                this.dpk_EndTime.Value = new DateTime?(DateTime.Now.AddDays(1.0));
+                this.ndgIOInfo.DataGrid.SelectionChanged += this.ndgIOInfo_SelectionChanged;
+                this.dpk_StartTime.Value = DateTime.Now.AddDays(-7);
+                this.dpk_EndTime.Value = DateTime.Now.AddDays(1);
                 ContextMenu menu = new ContextMenu();
                 MenuItem item = new MenuItem {
                     Header = this._languageHelper.SetLanguageText("Upload ERP")
                 };
                 menu.Items.Add(item);
                 this.ndgIOInfo.MyContextMenu = menu;
-                item.Click += new RoutedEventHandler(this.MenuItemUploadErp_Click);
+                item.Click += this.MenuItemUploadErp_Click;
                 sql = "select b.* from t_sys_emp_role a,t_sys_role_fun_permission b,\r\n                        t_sys_function c\r\n                        where a.role_id = b.role_id\r\n                        and b.function_id = c.function_id\r\n                        and b.permission_id = '14'\r\n                        and c.function_name = 'Product Warehouse IO Report'\r\n                        and a.emp_id = '" + ClientUtilities.EmployeeID + "'";
                 table = ClientUtilities.ExeSql(sql);
                 if (table.Rows.Count > 0)
@@ -275,14 +272,14 @@ namespace ProductWarehouseIOReport
 
         public static void Write(string message)
         {
-            string baseDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            baseDirectory = System.IO.Path.Combine(baseDirectory, "Log");
-            if (!Directory.Exists(baseDirectory))
+            string path = AppDomain.CurrentDomain.BaseDirectory;
+            path = Path.Combine(path, "Log");
+            if (!Directory.Exists(path))
             {
-                Directory.CreateDirectory(baseDirectory);
+                Directory.CreateDirectory(path);
             }
-            baseDirectory = System.IO.Path.Combine(baseDirectory, DateTime.Now.ToString("yyyy-MM-dd").ToString());
-            using (StreamWriter writer = new StreamWriter(baseDirectory, true))
+            path = Path.Combine(path, DateTime.Now.ToString("yyyy-MM-dd"));
+            using (StreamWriter writer = new StreamWriter(path, true))
             {
                 try
                 {
